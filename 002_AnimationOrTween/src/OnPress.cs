@@ -1,0 +1,13 @@
+using UnityEngine;
+
+public class OnPress : MonoBehaviour {
+	
+	void Start () {
+	
+	}
+	
+	
+	void Update () {
+	
+	}
+}
