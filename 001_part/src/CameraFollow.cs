@@ -2,6 +2,11 @@ using System;
 [Serializable]
 public partial class CameraFollow: UnityEngine.MonoBehaviour
 {
+    public float distance;
+    public float height;
+    public float heightDamping;
+    public int araba;
+    public UnityEngine.Transform[] Arabalar;
     public CameraFollow()
     {
         distance = 10.0f;

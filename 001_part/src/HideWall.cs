@@ -2,6 +2,8 @@ using System;
 [Serializable]
 public partial class HideWall: UnityEngine.MonoBehaviour
 {
+    public int araba;
+    public UnityEngine.Transform[] Arabalar;
     public HideWall()
     {
     }

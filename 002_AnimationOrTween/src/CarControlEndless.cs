@@ -1,8 +1,8 @@
 using UnityEngine;
 
 /// <summary>
-/// Same body tilt as CarControl for the endless mode. Brake and denemeBool come from
-/// CarPhysicEndless, while left and right steering come from CarPhysic.
+/// Same body tilt as CarControl for the endless mode. Brake, denemeBool and left and right
+/// steering come from CarPhysicEndless.
 /// </summary>
 public class CarControlEndless : MonoBehaviour
 {
@@ -23,7 +23,7 @@ public class CarControlEndless : MonoBehaviour
 
 
         // With deltaTime*7 the body covers about 12% of the remaining angle per frame at 60 fps.
-        if (CarPhysic.ArabaYonLeft)
+        if (CarPhysicEndless.ArabaYonLeft)
         {
             float tiltAroundZ = -15f;
             float tiltAroundY = 10f;
@@ -38,7 +38,7 @@ public class CarControlEndless : MonoBehaviour
             transform.rotation = Quaternion.Slerp(transform.rotation, target, Time.deltaTime * 5f);
         }
 
-        if (CarPhysic.ArabaYonRight)
+        if (CarPhysicEndless.ArabaYonRight)
         {
             float tiltAroundZ = 15f;
             float tiltAroundY = -10f;

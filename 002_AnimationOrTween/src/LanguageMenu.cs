@@ -56,13 +56,13 @@ public class LanguageMenu : MonoBehaviour {
 			lblDistance2.text="Distance";
 		
 		}
-		// Here 1 unmutes the camera audio and 0 mutes it. Camera.main must carry an AudioSource or
+		// Here 1 mutes the camera audio and 0 unmutes it. Camera.main must carry an AudioSource or
 		// this throws.
 		if(SoundReader == 1){
-			Camera.main.GetComponent<AudioSource>().mute = false;
+			Camera.main.GetComponent<AudioSource>().mute = true;
 		
 		}else if(SoundReader == 0 ){
-			Camera.main.GetComponent<AudioSource>().mute = true;
+			Camera.main.GetComponent<AudioSource>().mute = false;
 
 		
 		}
