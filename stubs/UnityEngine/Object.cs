@@ -102,9 +102,11 @@ namespace UnityEngine
 			return found;
 		}
 
-		public T AddComponent<T>() where T : Component
+		public T AddComponent<T>() where T : Component { return (T)AddComponent(typeof(T)); }
+
+		public Component AddComponent(Type componentType)
 		{
-			T c = (T)Activator.CreateInstance(typeof(T));
+			Component c = (Component)Activator.CreateInstance(componentType);
 			Attach(c);
 			Engine.Wake(this);
 			return c;
