@@ -173,6 +173,15 @@ public class MenuTests : GameTest
 		Do("click select", "click btn1on1", "wait 0.6");
 		Assert.Equal("denemeSahne", Engine.levelName);
 		Assert.Equal("orange", Find("body").renderer.material.mainTexture.name);
+		string[] colours = { "white", "grey", "orange", "red", "blue", "black", "yellow" };
+		for (int i = 2; i <= 6; i++)
+		{
+			PlayerPrefs.SetInt("SelectCar", i);
+			PlayerPrefs.SetInt("Car" + i + "Color", i);
+			Level("denemeSahne");
+			Do("wait 0");
+			Assert.Equal(colours[i], Find("body").renderer.material.mainTexture.name);
+		}
 	}
 
 	[Fact]

@@ -206,15 +206,21 @@ public class RaceTests : GameTest
 		Assert.Equal(sound == 0, Find("crashSound") != null);
 	}
 
-	[Fact]
-	public void SteeringButtonsTiltTheEndlessCar()
+	[Theory]
+	[InlineData(false)]
+	[InlineData(true)]
+	public void SteeringTiltsTheBodyAndBrakingLightsTheLamp(bool endless)
 	{
-		Race(true);
+		Race(endless);
 		Do("press btnLeft", "wait 0.5");
-		Quaternion tilt = Find("body").transform.rotation;
-		Assert.True(tilt.z < -0.005f);
+		Assert.True(Find("body").transform.rotation.z < -0.005f);
 		Do("release btnLeft", "press btnRight", "wait 0.5");
 		Assert.True(Find("body").transform.rotation.z > 0.005f);
+		Light lamp = Find("brakeLight").GetComponent<Light>();
+		Do("release btnRight", "press fren", "wait 0.5");
+		Assert.Equal(31 * 3 / 60f, lamp.intensity, 3);
+		Do("release fren", "wait 1");
+		Assert.Equal(0, lamp.intensity);
 	}
 
 	[Fact]
