@@ -223,7 +223,7 @@ public static class Levels
 		pm.PauseMenuGUI = pauseGui;
 		pm.btnRestart = Button("btnRestart", pauseGui);
 		pm.btnGarage = Button("btnGarage", pauseGui);
-		pm.btnMainMenu = Button("btnMain", pauseGui);
+		pm.btnMainMenu = Button("btnMainMenu", pauseGui);
 		GameObject resume = Button("btnResume", pauseGui);
 
 		LanguageMenu lm = Obj("LanguageMenu").AddComponent<LanguageMenu>();

@@ -157,6 +157,10 @@ public class MenuTests : GameTest
 		Do("click btnBuy", "click yes");
 		Assert.Equal(0, Total);
 		Assert.Equal(1, PlayerPrefs.GetInt("Car2Buy"));
+		Do("click sale", "click no", "click btnDeneme", "click Next", "click btnBuy", "click yes");
+		Assert.Equal(1, PlayerPrefs.GetInt("Car2Buy"));
+		Assert.Equal(1, PlayerPrefs.GetInt("Car3Buy"));
+		Assert.Equal(180000, Total);
 	}
 
 	[Fact]

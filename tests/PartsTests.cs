@@ -11,7 +11,7 @@ public class PartsTests : GameTest
 	{
 		Deneme car = null;
 		GameObject road = null;
-		Engine.Load(delegate
+		Action build = delegate
 		{
 			Levels.MainCamera().gameObject.AddComponent<CC_RadialBlur>();
 			car = Levels.Obj("car").AddComponent<Deneme>();
@@ -26,16 +26,19 @@ public class PartsTests : GameTest
 			car.Siralama = Levels.Label("Siralama", null);
 			Levels.Button("Sinir", null, true).tag = "Sinir";
 			Find("Sinir").transform.position = new Vector3(0, 0, 300);
-		});
-		Deneme.carSpeed = 10;
-		Deneme.yavasla = Deneme.yavaslaFrenBtn = Deneme.ArabaFren = false;
-		Do("press gaz", "wait 1");
+		};
+		Engine.Load(build);
+		Do("wait 0", "press gaz", "wait 1");
 		Assert.Equal(10 + 61 * 0.3f, Deneme.carSpeed, 1);
 		Assert.Equal("1st /2", Text("Siralama"));
 		Do("release gaz", "wait 0.5");
 		Assert.Equal(19, Deneme.carSpeed, 1);
 		Do("press fren", "wait 0.1");
 		Assert.Equal(19 - 7 * 1.3f, Deneme.carSpeed, 1);
+		Do("wait 1");
+		float z = car.transform.position.z;
+		Do("wait 0.5");
+		Assert.Equal(z, car.transform.position.z);
 		Do("release fren", "enter car Sinir");
 		Assert.Equal(298, road.transform.position.z);
 
@@ -50,6 +53,9 @@ public class PartsTests : GameTest
 		Assert.True(Camera.main.GetComponent<CC_RadialBlur>().amount > 0);
 		Do("wait 13.1");
 		Assert.False(Exists("ates(Clone)"));
+		Engine.Load(build);
+		Do("wait 0");
+		Assert.Equal(10, Deneme.carSpeed);
 	}
 
 	[Fact]

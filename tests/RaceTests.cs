@@ -31,6 +31,8 @@ public class RaceTests : GameTest
 		Assert.Equal("You Win!", Text("lblGameOver"));
 		Assert.Equal(Int("lblDisMny") + Int("lblHighSpeedMny") + 1000, Int("lblKazanc"));
 		Assert.Equal(Int("lblKazanc"), Total);
+		Do("enter Car1 Finish");
+		Assert.Equal(Int("lblKazanc"), Total);
 	}
 
 	[Fact]
@@ -102,7 +104,7 @@ public class RaceTests : GameTest
 		Assert.True(Int("lblScore") > 100);
 		Assert.NotEmpty(All<SpawnCar>());
 		Truck();
-		Do("hit Car1 truck");
+		Do("hit Car1 truck", "hit Car1 truck");
 		int score = int.Parse(Text("lblGameOver").Replace("SCORE: ", ""));
 		Assert.Equal(score, PlayerPrefs.GetInt("Score"));
 		Assert.NotNull(Find("HighScoreIcon"));
@@ -174,7 +176,7 @@ public class RaceTests : GameTest
 		Do("click pause", "click btnGarage");
 		Assert.Equal("garage", Engine.levelName);
 		Race(false);
-		Do("click pause", "click btnMain");
+		Do("click pause", "click btnMainMenu");
 		Assert.Equal("AnaMenu", Engine.levelName);
 		Assert.Equal(1, Time.timeScale);
 		Race(false);

@@ -347,6 +347,7 @@ public class CarPhysic : MonoBehaviour {
 	}
 
 	void GameOverGUI(){
+		if(GameOverBool) return;
 		GameOverBool = true;
 		GameOver.SetActive(true);
 

@@ -392,6 +392,7 @@ public class CarPhysicEndless : MonoBehaviour
     /// </summary>
     private void GameOverGUI()
     {
+        if (GameOverBool) return;
         GameOverBool = true;
 
         int getScore = PlayerPrefs.GetInt("Score");

@@ -54,8 +54,9 @@ public class Deneme : MonoBehaviour {
 	}
 
 	void Start () {
-	   
-
+	    // Statics outlive a scene reload, so the speed and the input flags start over with each race.
+	    carSpeed = 10;
+	    yavasla = yavaslaFrenBtn = ArabaGaz = ArabaFren = false;
 	}
 	
 	void Update () {
@@ -82,19 +83,19 @@ public class Deneme : MonoBehaviour {
             transform.Translate(new Vector3(0, 0, (1 * Time.deltaTime * carSpeed / 2f)));
 			yavasla=false;
 		}
-        audio.pitch = Mathf.Clamp(audio.pitch, 0.5f, 1.5f);
-        // Pitch is speed/50, so a speed of 50 gives 1.0 and the 100 cap gives 2.0.
+        // Pitch is speed/50 held within 0.5..1.5, so a speed of 50 gives 1.0 and the 100 cap gives 1.5.
         audio.pitch = carSpeed / 50;
-        // Speed is held within 0..100 before the coast and brake steps below.
+        audio.pitch = Mathf.Clamp(audio.pitch, 0.5f, 1.5f);
+        // Speed is held within 0..100 before the coast and brake steps below, and they stop at 0.
         carSpeed = Mathf.Clamp(carSpeed, 0, 100);
         if (yavasla)
         {
-            carSpeed -= 0.3f;
+            carSpeed = Mathf.Clamp(carSpeed - 0.3f, 0, 100);
             transform.Translate(0, 0, (1 * Time.deltaTime * carSpeed / 2.0f));
         }
         if (yavaslaFrenBtn)
         {
-            carSpeed -= 1;
+            carSpeed = Mathf.Clamp(carSpeed - 1, 0, 100);
             // Braking drops speed by 1 per frame and moves at a fifth of the speed instead of
             // half.
             transform.Translate(0, 0, (Time.deltaTime * carSpeed / 5));

@@ -25,7 +25,7 @@ public class PauseMenu : MonoBehaviour {
             Time.timeScale = 1f; //Tekrar Timescale'i eski haline getiriyoruz.
 			Application.LoadLevel("garage");
 		}
-		if(btn.gameObject.name=="btnMain"){
+		if(btn.gameObject.name=="btnMainMenu"){
             Time.timeScale = 1f; //Tekrar Timescale'i eski haline getiriyoruz.
 			Application.LoadLevel("AnaMenu");
 		}

@@ -15,7 +15,7 @@ public class customizeMenu : MonoBehaviour
 	
 	/// <summary>
 	/// Set to 1 while the wheel view is open; cleared half a second after leaving it so the back
-	/// animations play only once.
+	/// animations play only once. Opening the wheel view again cancels a pending clear.
 	/// </summary>
 	int secim;
 	
@@ -90,6 +90,7 @@ public class customizeMenu : MonoBehaviour
 		if (btn.gameObject.name == "wheels")
 		{
 			secim = 1;
+			StopAllCoroutines();
 			MainCamera.animation.Play("cameraAnim", PlayMode.StopAll);
 			ArabaRotation.animation.Play("CarAnim");
 			Wheels.collider.enabled = false;

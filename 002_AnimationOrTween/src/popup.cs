@@ -16,7 +16,7 @@ public class popup : MonoBehaviour
 	
 	/// <summary>
 	/// Set to true by Sale(), so the next "yes" sells the car instead of buying it; it is reset
-	/// after the sale.
+	/// after the sale, or when "no" turns the sale down.
 	/// </summary>
 	public bool deneme;
 	
@@ -52,6 +52,7 @@ public class popup : MonoBehaviour
 			ColorMenu.GetComponent<UIPanel>().alpha = 1;
 			PopupMenu.SetActive(false);
 			Camera.main.GetComponent<CC_BrightnessContrastGamma>().brightness = 0;
+			deneme = false;
 		}
 		// The sale adds "Car{n}Sale" to the stored total, for example 1000 + 250 = 1250, then
 		// marks the car as not owned. It comes after the buy branch so that deneme is still true
