@@ -45,11 +45,11 @@ public class CarUnlock : MonoBehaviour {
 
             // Example: Total 18000 minus Car2Price 15000 leaves 3000, which is sent to the popup.
             // A negative balance only flashes the total. Total is not written here.
-            int getPrice = PlayerPrefs.GetInt("Total");
-            int GivePrice = ArabaSecim.Car;
-            int GivePrice2 = PlayerPrefs.GetInt("Car" + GivePrice.ToString() + "Price");
-            int Giving = getPrice - GivePrice2;
-            if (Giving >= 0)
+            int Total = PlayerPrefs.GetInt("Total");
+            int Car = ArabaSecim.Car;
+            int Price = PlayerPrefs.GetInt("Car" + Car.ToString() + "Price");
+            int NewTotal = Total - Price;
+            if (NewTotal >= 0)
             {
                 ArabaSecimMenu.SetActive(false);
                 ColorMenus.SetActive(false);
@@ -57,9 +57,9 @@ public class CarUnlock : MonoBehaviour {
                 // scene behind the popup.
                 Camera.main.GetComponent<CC_BrightnessContrastGamma>().brightness = -76f;
                 PopupMenu.SetActive(true);
-                PopupMenu.GetComponent<popup>().SendMessage("Onay", Giving);
+                PopupMenu.GetComponent<popup>().SendMessage("Onay", NewTotal);
             }
-            else if (Giving < 0)
+            else if (NewTotal < 0)
             {
                 StartCoroutine(Renk());
             }

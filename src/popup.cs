@@ -61,10 +61,10 @@ public class popup : MonoBehaviour
 		{
 			int Total = PlayerPrefs.GetInt("Total");
 			int Car = ArabaSecim.Car;
-			int i = PlayerPrefs.GetInt("Car" + Car.ToString() + "Sale");
-			int e = Total + i;
+			int SalePrice = PlayerPrefs.GetInt("Car" + Car.ToString() + "Sale");
+			int NewTotal = Total + SalePrice;
 			
-			PlayerPrefs.SetInt("Total", e);
+			PlayerPrefs.SetInt("Total", NewTotal);
 			PlayerPrefs.SetInt("Car" + Car.ToString() + "Buy",0);
 			ArabaSecimMenu.SetActive (true);
 			ColorMenu.GetComponent<UIPanel>().alpha = 1;
