@@ -352,8 +352,8 @@ public class CarPhysic : MonoBehaviour {
 		GameOver.SetActive(true);
 
 		// Assumes a 14 km race, so distance covered is 14 minus distance remaining.
-		int t =14 - DistanceInt; 
-		lblDisTotal.text =t.ToString() + " Km";
+		int disTotal =14 - DistanceInt; 
+		lblDisTotal.text =disTotal.ToString() + " Km";
 		lblDisMny.text = DistanceMoneyInt.ToString();
 
 		lblHighSpeedTotal.text = HighSpeedTInt.ToString() + " S";
@@ -365,10 +365,10 @@ public class CarPhysic : MonoBehaviour {
 			lblWinMny.text = "1.000";
 			// Payout is distance money plus 10 per high-speed second plus 1000 for winning, added
 			// to the saved "Total".
-			int t5 = (DistanceMoneyInt + (HighSpeedTInt * 10))+1000;
-			int t6 = PlayerPrefs.GetInt("Total");
-			int TotalMny = t6 + t5;
-			lblKazanc.text = t5.ToString();
+			int kazanc = (DistanceMoneyInt + (HighSpeedTInt * 10))+1000;
+			int total = PlayerPrefs.GetInt("Total");
+			int TotalMny = total + kazanc;
+			lblKazanc.text = kazanc.ToString();
 			PlayerPrefs.SetInt("Total",TotalMny);
 			if(LanguageReader == 1){
 				lblGameOver.text = "KAZANDIN!";
@@ -380,11 +380,11 @@ public class CarPhysic : MonoBehaviour {
 		else{
 			lblWinTotal.text = "0";
 			lblWinMny.text = "0";
-			int t3 = DistanceMoneyInt + (HighSpeedTInt * 10);
-			int t4 = PlayerPrefs.GetInt("Total");
-			int TotalMny1 = t4 + t3;
-			lblKazanc.text = t3.ToString();
-			PlayerPrefs.SetInt("Total",TotalMny1);
+			int kazanc = DistanceMoneyInt + (HighSpeedTInt * 10);
+			int total = PlayerPrefs.GetInt("Total");
+			int TotalMny = total + kazanc;
+			lblKazanc.text = kazanc.ToString();
+			PlayerPrefs.SetInt("Total",TotalMny);
 			if(LanguageReader == 1){
 				lblGameOver.text = "KAYBETTIN!";
 			}
@@ -398,10 +398,10 @@ public class CarPhysic : MonoBehaviour {
 
 		if(nesne.gameObject.name == "Sinir"){
 			// Spawns the next road piece 572 units beyond the trigger from the Road pool.
-			Vector3 AAAA = new Vector3(0.1779017f,0.1343632f,nesne.gameObject.transform.position.z + 572);
+			Vector3 sonrakiYol = new Vector3(0.1779017f,0.1343632f,nesne.gameObject.transform.position.z + 572);
 			Transform yol = PoolManager.Pools["Road"].prefabs["yol66"];
-			Transform returnn = PoolManager.Pools["Road"].Spawn(yol,AAAA,Quaternion.identity);
-			returnn.position = AAAA;
+			Transform yeniYol = PoolManager.Pools["Road"].Spawn(yol,sonrakiYol,Quaternion.identity);
+			yeniYol.position = sonrakiYol;
 		}
 		if(nesne.gameObject.name == "Finish"){
 			Finish = true;

@@ -222,14 +222,14 @@ public class CarPhysicEndless : MonoBehaviour
         {
             // Only the accelerometer's x is used. Normalizing clamps it to ±1, so tilt moves the
             // car sideways at up to yonhiz (35) units/s.
-            Vector3 pos = Vector3.zero;
-            pos.x = Input.acceleration.x;
-            if (pos.sqrMagnitude > 1)
+            Vector3 accelerometerVector = Vector3.zero;
+            accelerometerVector.x = Input.acceleration.x;
+            if (accelerometerVector.sqrMagnitude > 1)
             {
-                pos.Normalize();
+                accelerometerVector.Normalize();
             }
-            pos *= Time.deltaTime;
-            transformm.Translate(pos * yonhiz);
+            accelerometerVector *= Time.deltaTime;
+            transformm.Translate(accelerometerVector * yonhiz);
         }
 
         //GEAR START
@@ -408,14 +408,14 @@ public class CarPhysicEndless : MonoBehaviour
         lblHighSpeedTotal.text = HighSpeedTInt.ToString() + " S";
         lblHighSpeedMny.text = (HighSpeedTInt * 5).ToString();
 
-        int dist = DistanceMoneyInt + (HighSpeedTInt * 5);
+        int kazanc = DistanceMoneyInt + (HighSpeedTInt * 5);
 
-        int getscore = PlayerPrefs.GetInt("Total");
+        int total = PlayerPrefs.GetInt("Total");
 
-        int getscore2 = getscore + dist;
+        int TotalMny = total + kazanc;
 
-        lblKazanc.text = dist.ToString();
-        PlayerPrefs.SetInt("Total", getscore2);
+        lblKazanc.text = kazanc.ToString();
+        PlayerPrefs.SetInt("Total", TotalMny);
 
         // Language 1 gets "SKOR". Every other value, including an unset 0, gets "SCORE".
         if (LanguageReader == 1)
@@ -435,8 +435,8 @@ public class CarPhysicEndless : MonoBehaviour
         {
             Vector3 sonrakiYol = new Vector3(0.1779017f,0.1343632f,nesne.gameObject.transform.position.z +572f);
             Transform yol = PoolManager.Pools["Road"].prefabs["yol66"];
-            Transform obj5 = PoolManager.Pools["Road"].Spawn(yol, sonrakiYol, Quaternion.identity);
-            obj5.transform.position = sonrakiYol;
+            Transform yeniYol = PoolManager.Pools["Road"].Spawn(yol, sonrakiYol, Quaternion.identity);
+            yeniYol.transform.position = sonrakiYol;
         }
         if (nesne.gameObject.name == "Finish")
         {

@@ -128,8 +128,8 @@ public class Deneme : MonoBehaviour {
 	void OnTriggerEnter(Collider nesne){
 		if(nesne.gameObject.tag == "Sinir"){
 			// Moves the road piece to 2 units behind the boundary it touched, with fixed x and y.
-			Vector3 OldPos= new Vector3(0.1779017f,0.1343632f,nesne.gameObject.transform.position.z-2f);
-				yol.transform.position=OldPos;
+			Vector3 sonrakiYol= new Vector3(0.1779017f,0.1343632f,nesne.gameObject.transform.position.z-2f);
+				yol.transform.position=sonrakiYol;
 		}
 	}
     void OnCollisionEnter(Collision nesne)
