@@ -45,14 +45,14 @@ public class GameScreen : MonoBehaviour {
 			
 			
 			
-			PauseMenuGUI.SetActive(true); // Restart menu açýlmýþ
+			PauseMenuGUI.SetActive(true); // Restart menu açılmış
 			
 			
 			
 			
 			// timeScale persists across scene loads, so every way out of the pause must set it
 			// back to 1.
-			Time.timeScale=0.0001f; // Ýçindeki her þey durdu  rigidbody fizik vs.
+			Time.timeScale=0.0001f; // İçindeki her şey durdu  rigidbody fizik vs.
 			EngineManager.GamePause=true;
 			
 			
